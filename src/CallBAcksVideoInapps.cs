@@ -116,7 +116,7 @@ public class CallBAcksVideoInapps : MonoBehaviour {
 
     public void AddCoinsCallBack(int addedcoins) {
         GirlGameConfigs.jarToast("Coins added... " + addedcoins);
-        GirlGameConfigs.jarToast("Developer pls check Not Implemented AddCoins method in CallBacks Class");
+        purchasedAmount(addedcoins);
     }
 
     public void onPromoCodeCallBack(string dataa) {

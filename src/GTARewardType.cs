@@ -1,0 +1,7 @@
+public enum GTARewardType {
+    videoRewardCoins,
+    videoRewardCoinsDouble,
+    dontReward,
+    unlockmissions,
+    unlocktrain
+}
