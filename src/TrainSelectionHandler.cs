@@ -17,8 +17,9 @@ public class TrainSelectionHandler : MonoBehaviour {
 
     public string watchSuccess() {
         string watchedKey = "TrainVideos" + currentTrain;
-        PlayerPrefs.SetInt(watchedKey, PlayerPrefs.GetInt(watchedKey) + 1);
-        int videosLeft = videosToUnlock[currentTrain] - PlayerPrefs.GetInt(watchedKey);
+        int watched = PlayerPrefs.GetInt(watchedKey) + 1;
+        PlayerPrefs.SetInt(watchedKey, watched);
+        int videosLeft = videosToUnlock[currentTrain] - watched;
         if (videosLeft > 0)
             return videosLeft.ToString();
         GameManager.Instance.TRAINS[currentTrain] = "1";
