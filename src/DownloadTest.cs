@@ -54,9 +54,9 @@ public class DownloadTest : MonoBehaviour
 
     public bool IsAppInstalled(string bundleID)
     {
-        AndroidJavaClass up = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-        AndroidJavaObject ca = up.GetStatic<AndroidJavaObject>("currentActivity");
-        AndroidJavaObject packageManager = ca.Call<AndroidJavaObject>("getPackageManager");
+        using AndroidJavaClass up = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+        using AndroidJavaObject ca = up.GetStatic<AndroidJavaObject>("currentActivity");
+        using AndroidJavaObject packageManager = ca.Call<AndroidJavaObject>("getPackageManager");
         Debug.Log(" ********LaunchOtherApp ");
         AndroidJavaObject launchIntent = null;
         try
@@ -67,6 +67,7 @@ public class DownloadTest : MonoBehaviour
         {
             Debug.Log("exception" + ex.Message);
         }
+        launchIntent?.Dispose();
         if (launchIntent == null)
             return false;
         else

@@ -5,7 +5,7 @@ using System;
 using System.Collections.Generic;
 
 namespace UnityEngine {
-    public class AndroidJavaObject {
+    public class AndroidJavaObject : IDisposable {
         internal static readonly HashSet<string> installed = new HashSet<string>();
         string text;
 
@@ -25,6 +25,9 @@ namespace UnityEngine {
 
         public void Call(string methodName, params object[] args) {
             Console.WriteLine("Toast: " + text);
+        }
+
+        public void Dispose() {
         }
     }
 
