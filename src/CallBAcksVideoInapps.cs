@@ -146,12 +146,11 @@ public class CallBAcksVideoInapps : MonoBehaviour {
             GameManager.Instance.TRAINS[i] = "1";
         }
 
-        string sysSupportedTrainTypes = string.Empty;
+        allTrainIDs = string.Empty;
         foreach (string trainid in GameManager.Instance.TRAINS)
         {
-            sysSupportedTrainTypes = sysSupportedTrainTypes + trainid + "#";
+            allTrainIDs = allTrainIDs + trainid + "#";
         }
-        allTrainIDs = sysSupportedTrainTypes;
         allTrainIDs = allTrainIDs.TrimEnd('#');
         PlayerPrefs.SetString("TRAINS", allTrainIDs);
         if (TrainSelectionHandler.Instance)
